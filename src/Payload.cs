@@ -11,10 +11,10 @@ namespace TelraBex {
         public string text {
             get { return _text; }
             set {
-                _text = value;
-                // Malformed JSON throws here and leaves _text already set; null or empty text
+                // Malformed JSON throws here, before either is stored; null or empty text
                 // yields a null responsebat.
-                responsebat = Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseBat>(_text);
+                responsebat = value == null ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseBat>(value);
+                _text = value;
             }
         }
 
