@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace TelraBex {
     /// <summary>
